@@ -33,8 +33,8 @@ public class weapon : MonoBehaviour
         // Create bullet at the fire point with its rotation
         GameObject bullet = Instantiate(bulletPrefab, firepoint.position, firepoint.rotation);
         // Get rigidbody of bullet
-        Rigidbody2D bullerrb = bullet.GetComponent<Rigidbody2D>();
+        Rigidbody2D bulletBody = bullet.GetComponent<Rigidbody2D>();
         // Apply force to the buller 
-        bullerrb.AddForce(firepoint.up * bulletForce, ForceMode2D.Impulse);
+        bulletBody.AddForce(firepoint.up * bulletForce, ForceMode2D.Impulse);
     }
 }
